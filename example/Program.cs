@@ -1,5 +1,4 @@
 using System;
-using Fentanor.Common;
 
 namespace Fentanor.Common.Example
 {

@@ -50,19 +50,23 @@ namespace Fentanor.Common.Tests
         [Fact]
         public void PropertiesKeepTheLastValueWithNoEntryAssembly()
         {
-            string[] found =
+            string[] found = ReadAll();
+
+            Assembly.SetEntryAssembly(null);
+
+            Assert.Equal(found, ReadAll());
+        }
+
+        /// <summary>
+        /// Reads the six properties in their order in ApplicationDetails
+        /// </summary>
+        private static string[] ReadAll()
+        {
+            return new[]
             {
                 ApplicationDetails.CompanyName, ApplicationDetails.ProductVersion, ApplicationDetails.ProductName,
                 ApplicationDetails.CopyRightsDetail, ApplicationDetails.ProductTitle, ApplicationDetails.ProductDescription
             };
-
-            Assembly.SetEntryAssembly(null);
-
-            Assert.Equal(found, new[]
-            {
-                ApplicationDetails.CompanyName, ApplicationDetails.ProductVersion, ApplicationDetails.ProductName,
-                ApplicationDetails.CopyRightsDetail, ApplicationDetails.ProductTitle, ApplicationDetails.ProductDescription
-            });
         }
     }
 }
