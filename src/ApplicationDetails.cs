@@ -35,14 +35,14 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
                 // GetEntryAssembly returns null when no managed program started the process, for
                 // example under some hosts or test runners. The cached field is then returned
                 // unchanged.
-                if (_val != null)
+                if (entryAssembly != null)
                 {
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
 
                     // Only the first attribute is used. These attributes allow one instance per
                     // assembly, so index 0 is the only candidate.
@@ -74,13 +74,13 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-                if (_val != null)
+                if (entryAssembly != null)
                 {
                     // The inherit flag is ignored for assemblies, so passing false does not change
                     // the lookup.
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyVersionAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyVersionAttribute), false);
 
                     if (!(attributes == null || attributes.Length <= 0))
                     {
@@ -89,7 +89,7 @@ namespace Fentanor.Common
 
                     if (string.IsNullOrEmpty(productVersion))
                     {
-                        productVersion = _val.GetName().Version.ToString();
+                        productVersion = entryAssembly.GetName().Version.ToString();
                     }
                 }
 
@@ -105,11 +105,11 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-                if (_val != null)
+                if (entryAssembly != null)
                 {
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyProductAttribute), false);
 
                     if (!(attributes == null || attributes.Length <= 0))
                     {
@@ -133,11 +133,11 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-                if (_val != null)
+                if (entryAssembly != null)
                 {
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
 
                     if (!(attributes == null || attributes.Length <= 0))
                     {
@@ -161,11 +161,11 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-                if (_val != null)
+                if (entryAssembly != null)
                 {
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
 
                     if (!(attributes == null || attributes.Length <= 0))
                     {
@@ -189,11 +189,11 @@ namespace Fentanor.Common
             get
             {
                 // The entry assembly can be null, so check it before use
-                Assembly _val = Assembly.GetEntryAssembly();
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
 
-                if (_val != null)
+                if (entryAssembly != null)
                 {
-                    object[] attributes = _val.GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
+                    object[] attributes = entryAssembly.GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
 
                     if (!(attributes == null || attributes.Length <= 0))
                     {
